@@ -5,16 +5,12 @@ using System.Windows.Forms;
 
 using Ice.Core;
 using Ice.Lib.Framework;
-using Epicor.ServiceModel.Channels;
 
-using Ice.Adapters;
-using Ice.BO;
 
 using Erp.Proc;
 using Erp.Contracts;
 using Ice.Lib;
 
-using Ice.Lib.Customization;
 
 
 namespace Erp.Adapters

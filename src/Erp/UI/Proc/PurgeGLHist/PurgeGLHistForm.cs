@@ -9,20 +9,12 @@ using Ice.Lib;
 using Ice.Lib.Framework;
 using Ice.Lib.ExtendedProps;
 using Ice.Lib.Searches;
-using Ice.Lib.Customization;
 using Ice.Lib.Report;
-using Ice.Bpm;
 using Ice.Core;
-using Ice.BL;
 using Ice.UI;
 
-using Ice.Adapters;
-using Ice.BO;
-using Ice.Services;
 
 using Erp.Adapters;
-using Erp.BO;
-using Erp.Services;
 
 namespace Erp.UI.Proc.PurgeGLHist
 {
