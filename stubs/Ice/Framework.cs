@@ -225,6 +225,7 @@ namespace Ice.Lib.Framework
     {
         private readonly Dictionary<Control, string> bound = new Dictionary<Control, string>();
         private readonly List<RowRule> rules = new List<RowRule>();
+        private bool notifying;
         internal string ViewName;
 
         public DataView dataView { get; internal set; }
@@ -241,13 +242,16 @@ namespace Ice.Lib.Framework
             rules.Add(rule);
         }
 
+        /// <summary>Shows the current row in the bound controls; what they raise meanwhile writes nothing.</summary>
         public void Notify(EpiNotifyArgs args)
         {
+            notifying = true;
             foreach (KeyValuePair<Control, string> pair in bound)
             {
                 ValueProperty(pair.Key).SetValue(pair.Key, HasRow ? dataView[Row][pair.Value] : null);
                 pair.Key.Enabled = !rules.Exists(rule => rule.Disables(this, ViewName + "." + pair.Value));
             }
+            notifying = false;
         }
 
         internal void Bind(Control control, string column)
@@ -263,7 +267,7 @@ namespace Ice.Lib.Framework
         private void Write(Control control, string column)
         {
             object value = ValueProperty(control).GetValue(control);
-            if (!HasRow || Convert.ToString(value) == Convert.ToString(dataView[Row][column]))
+            if (notifying || !HasRow || Convert.ToString(value) == Convert.ToString(dataView[Row][column]))
                 return;
             Column = column;
             try
