@@ -19,7 +19,7 @@ sealed class Host : IDisposable
 {
     public readonly string DataFile;
     public readonly List<string> Boxes = new List<string>();
-    public readonly StringWriter Log = new StringWriter();
+    public readonly StringWriter Log;
     public DialogResult Reply = DialogResult.Yes;
     public readonly Form Form;
     public readonly EpiProcedureTrans Trans;
@@ -29,11 +29,19 @@ sealed class Host : IDisposable
         public EpiProcedureTrans Trans => (EpiProcedureTrans)lTrans;
     }
 
+    /// <summary>The server's log, each line led by what the status bar showed when it was written.</summary>
+    private class StatusLog : StringWriter
+    {
+        public Func<string> Status;
+        public override void WriteLine(string line) => base.WriteLine("[" + Status() + "] " + line);
+    }
+
     public Host(object launchFormOpts = null, string dataFile = null)
     {
         DataFile = dataFile ?? Path.GetTempFileName();
         if (dataFile == null)
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PurgeGLHist.xml"), DataFile, true);
+        Log = new StatusLog { Status = () => Form.Controls.OfType<StatusStrip>().Single().Items["sbpStatus"].Text };
         Console.SetOut(Log);
         EpiMessageBox.Answer = (text, caption) => { Boxes.Add(caption + ": " + text); return Reply; };
         var launch = new HostLaunch { Session = new Session("ACME", DataFile) };

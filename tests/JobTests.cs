@@ -95,7 +95,7 @@ public class JobTests
             Assert.Empty(host.Boxes);
             Assert.Equal(0, host.GLRows("MAIN", 2022));
             Assert.Equal(2, host.GLRows("MAIN", 2023));
-            Assert.Contains("purged 1 GL history rows", host.Log.ToString());
+            Assert.Contains("[Submitting...] AppServer: purged 1 GL history rows", host.Log.ToString());
         }
     }
 
@@ -108,6 +108,8 @@ public class JobTests
             host.Tool("DeleteTool");
             Assert.Equal("", host.Value("glBookCombo"));
             Assert.Equal("", host.Value("cmbPurgeOption"));
+            Assert.True(host.Get<Control>("glBookCombo").Enabled);
+            Assert.True(host.Get<Control>("fiscalCalCombo1").Enabled);
             host.Tool("ClearTool");
             Assert.Equal("MAIN", host.Value("glBookCombo"));
             Assert.Equal("B", host.Value("cmbPurgeOption"));
@@ -146,8 +148,8 @@ public class JobTests
             dataFile = host.DataFile;
             host.Pick("glBookCombo", "LOCAL");
             host.Type("nmePurgeFiscal", "2023");
-            host.Get<ToolStrip>("Standard Tools").Items["ProcessTool"].PerformClick();
-            Assert.Contains("saved process task ACME Erp Erp.UIProc.PurgeGLHist 1", host.Log.ToString());
+            host.Tool("ProcessTool");
+            Assert.Contains("[Saving the process task...] AppServer: saved process task ACME Erp Erp.UIProc.PurgeGLHist 1", host.Log.ToString());
             Assert.Equal(1, host.GLRows("LOCAL", 2023));
         }
         using (var host = new Host(new ProcessArgs("ACME", "Erp", "Erp.UIProc.PurgeGLHist", 1), dataFile))
