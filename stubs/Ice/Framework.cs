@@ -342,8 +342,10 @@ namespace Ice.Lib.Framework
             }
         }
 
+        /// <summary>The field being edited is committed first: a tool takes no focus from it.</summary>
         private void OnToolClick(string toolKey)
         {
+            ValidateChildren();
             switch (toolKey)
             {
                 case "NewTool": OnClickNew(); break;
