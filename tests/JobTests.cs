@@ -125,7 +125,8 @@ public class JobTests
             dataFile = host.DataFile;
             host.Pick("cmbPurgeOption", "C");
             host.Pick("fiscalCalCombo1", "MGMT");
-            host.Type("nmePurgeFiscal", "2023", "txtFiscalYearSuffix", "M");
+            host.Type("nmePurgeFiscal", "2023");
+            host.Get<Control>("txtFiscalYearSuffix").Text = "M";
             host.Tool("SubmitTool");
             Assert.Contains("as agent task SystemTaskAgent 0 1", host.Log.ToString());
             Assert.Equal(0, host.GLRows("MGMT", 2023));
