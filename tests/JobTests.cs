@@ -137,6 +137,10 @@ public class JobTests
             Assert.Equal("MGMT", host.Value("fiscalCalCombo1"));
             Assert.Equal(2023.0, host.Value("nmePurgeFiscal"));
             Assert.True(host.Get<Control>("fiscalCalCombo1").Enabled);
+            var fresh = new Erp.Adapters.PurgeGLHistAdapter(host.Trans);
+            fresh.BOConnect();
+            fresh.GetParamsFromAgent("SystemTaskAgent", 0, 1);
+            Assert.Equal("MGMT", fresh.ReportData.PurgeGLHistParam.Rows[0]["FiscalCalendarID"]);
         }
     }
 

@@ -109,7 +109,7 @@ public class RuleTests
     {
         using (var host = new Host(new ReportArgs("SystemTaskAgent", 0, 99)))
         {
-            Assert.Equal("", host.Value("glBookCombo"));
+            Assert.Equal("MAIN", host.Value("glBookCombo"));
             Assert.Empty(host.Boxes);
         }
         using (var host = new Host(new ProcessArgs("ACME", "Erp", "Erp.UIProc.PurgeGLHist", 99)))

@@ -162,10 +162,9 @@ namespace Erp.Adapters
             {
                 tt = procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 
-                // The loaded agent parameters are merged only when the dataset already holds a
-                // parameter row, so with an empty dataset the call's result is discarded and true
-                // is still returned.
-                if (this.reportData.PurgeGLHistParam.Count > 0)
+                // The loaded agent parameters replace the dataset only when the server returned a
+                // parameter row; otherwise the current parameters stay.
+                if (tt.PurgeGLHistParam.Count > 0)
                 {
                     //Clean up dataset
                     this.reportData.Clear();
