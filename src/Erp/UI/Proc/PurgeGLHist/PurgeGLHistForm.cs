@@ -711,8 +711,9 @@ namespace Erp.UI.Proc.PurgeGLHist
 				trans.Delete();
 		
 			}
-			catch
+			catch (Exception ex)
 			{
+				ExceptionBox.Show(ex);
 			}
 		}
 
@@ -723,8 +724,9 @@ namespace Erp.UI.Proc.PurgeGLHist
 			{
 				trans.GetNewParameters();
 			}
-			catch
+			catch (Exception ex)
 			{
+				ExceptionBox.Show(ex);
 			}
 		}
 
