@@ -195,8 +195,8 @@ namespace Erp.UI.Proc.PurgeGLHist
       protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
       {
             adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
-            // loadParms reads the current row, so it is only called when the agent returned at
-            // least one parameter row.
+            // loadParms reads the current row, so it is only called when the view holds a
+            // parameter row.
             if(ReportParmsView.dataView.Count > 0)
               loadParms();
       }
