@@ -343,9 +343,6 @@ namespace Erp.Adapters
             }
             catch (Exception ex)
             {
-                // The base exception is fetched but not used, so the box shows the outer
-                // exception.
-                ex.GetBaseException();
                 ExceptionBox.Show(ex);
             }
         }

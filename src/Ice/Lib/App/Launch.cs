@@ -13,7 +13,7 @@ namespace Ice.Lib.App
             // form is built on this launch's transaction.
             lTrans = new Erp.UI.Proc.PurgeGLHist.Transaction(this);
 
-            lForm = new Erp.UI.Proc.PurgeGLHist.PurgeGLHistForm((Erp.UI.Proc.PurgeGLHist.Transaction)lTrans);
+            lForm = new Erp.UI.Proc.PurgeGLHist.PurgeGLHistForm(lTrans);
         }
 
     }

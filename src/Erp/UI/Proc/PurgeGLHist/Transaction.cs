@@ -25,7 +25,6 @@ namespace Erp.UI.Proc.PurgeGLHist
           FiscalYrSearchAdapter = new Erp.Adapters.FiscalYrSearchAdapter(this);
           
           base.PreTransactionLoad(this);  // required to initialize some other fields
-          Ice.Core.Session ses = (Ice.Core.Session)base.Session;
 
           // The view has to be bound to PurgeGLHistParam before GetNewParameters fills that table.
           this.loadEpiDataView(base.ReportParmsView,"ReportParam", adapter.ReportData.PurgeGLHistParam, false);
@@ -219,9 +218,7 @@ namespace Erp.UI.Proc.PurgeGLHist
 
       protected override bool adapterGetNewParameters()
       {
-          bool  retVal=true;
-          retVal = adapter.GetNewParameters();
-          return retVal;
+          return adapter.GetNewParameters();
 
       }
       public void loadParms()
