@@ -9,7 +9,7 @@ namespace Erp.UI.Proc.PurgeGLHist
    {
       private Erp.Adapters.PurgeGLHistAdapter adapter;
       private Erp.Adapters.FiscalYrSearchAdapter FiscalYrSearchAdapter;
-      private Ice.Core.Session currentSesion;
+      private Ice.Core.Session currentSession;
       public delegate void OkBtnHandler();
       public event OkBtnHandler OkBtnClick;
 
@@ -37,7 +37,7 @@ namespace Erp.UI.Proc.PurgeGLHist
           adapter.ReportData.PurgeGLHistParam.ColumnChanging += new System.Data.DataColumnChangeEventHandler(this.PurgeGLHistParam_ColumnChanging);
           base.GetNewParameters();
           setupRowRules();
-          currentSesion = (Ice.Core.Session)base.Session;
+          currentSession = (Ice.Core.Session)base.Session;
           adapter.ReportData.PurgeGLHistParam.ColumnChanged += new System.Data.DataColumnChangeEventHandler(this.PurgeGLHistParam_ColumnChanged);
           
 
@@ -185,15 +185,15 @@ namespace Erp.UI.Proc.PurgeGLHist
             adapter.RunDirect();
       }
 
-      protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+      protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             preSubmit();
-            adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
       }
 
-      protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+      protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
       {
-            adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
             // loadParms reads the current row, so it is only called when the view holds a
             // parameter row.
             if(ReportParmsView.dataView.Count > 0)
