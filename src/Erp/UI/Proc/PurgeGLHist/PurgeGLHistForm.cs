@@ -114,19 +114,19 @@ namespace Erp.UI.Proc.PurgeGLHist
 			// The result set is cleared before browsing so the row count below reflects only this
 			// search. A cancelled search leaves it empty, and the fiscal year fields keep their
 			// old values.
-			trans.FiscalYrSearcListSearch.Clear();
+			trans.FiscalYrSearchList.Clear();
 
 			trans.InvokeBrowse(searchArgs);
 
 
 			// Only the first returned row is used, because SelectMode.None is set above.
-			if(trans.FiscalYrSearcListSearch.Tables[0].Rows.Count > 0)
+			if(trans.FiscalYrSearchList.Tables[0].Rows.Count > 0)
 			{
 				// Year and suffix are written inside one BeginEdit/EndEdit pair so both values are
 				// committed together. NotifyAll then refreshes the bound controls.
 				trans.ReportParmsView.dataView[trans.ReportParmsView.Row].BeginEdit();
-				trans.ReportParmsView.dataView[trans.ReportParmsView.Row]["FiscalYear"] = trans.FiscalYrSearcListSearch.Tables[0].Rows[0]["FiscalYear"];
-				trans.ReportParmsView.dataView[trans.ReportParmsView.Row]["FiscalYearSuffix"] = trans.FiscalYrSearcListSearch.Tables[0].Rows[0]["FiscalYearSuffix"];
+				trans.ReportParmsView.dataView[trans.ReportParmsView.Row]["FiscalYear"] = trans.FiscalYrSearchList.Tables[0].Rows[0]["FiscalYear"];
+				trans.ReportParmsView.dataView[trans.ReportParmsView.Row]["FiscalYearSuffix"] = trans.FiscalYrSearchList.Tables[0].Rows[0]["FiscalYearSuffix"];
 				trans.ReportParmsView.dataView[trans.ReportParmsView.Row].EndEdit();
 
 				trans.NotifyAll();

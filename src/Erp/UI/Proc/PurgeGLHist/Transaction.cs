@@ -69,7 +69,7 @@ namespace Erp.UI.Proc.PurgeGLHist
 
 
 
-      public System.Data.DataSet FiscalYrSearcListSearch
+      public System.Data.DataSet FiscalYrSearchList
       {
           get
           {
